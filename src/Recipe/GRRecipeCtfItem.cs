@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using Brinofen.Common;
 using Brinofen.Common.Extension;
-using Brinofen.Common.MxException;
 using Brinofen.Pvc.Parameter.Core;
 
 namespace Brinofen.Pvc.Parameter.Recipe

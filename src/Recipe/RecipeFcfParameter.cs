@@ -1,4 +1,3 @@
-using Brinofen.Common.MxException;
 using Brinofen.Pvc.Parameter.Core;
 
 namespace Brinofen.Pvc.Parameter.Recipe

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brinofen.Common.MxException;
 using Brinofen.Pvc.Parameter.Core;
 
 namespace Brinofen.Pvc.Parameter.Recipe

@@ -175,13 +175,13 @@ namespace Brinofen.Pvc.Parameter.Recipe
             if (!Directory.Exists("recipes"))
             {
                 Directory.CreateDirectory("recipes");
-                if (!Directory.Exists("recipes\\A"))
+                if (!Directory.Exists("recipes/A"))
                 {
-                    Directory.CreateDirectory("recipes\\A");
+                    Directory.CreateDirectory("recipes/A");
                 }
-                if (!Directory.Exists("recipes\\B"))
+                if (!Directory.Exists("recipes/B"))
                 {
-                    Directory.CreateDirectory("recipes\\B");
+                    Directory.CreateDirectory("recipes/B");
                 }
             }
 
@@ -205,7 +205,7 @@ namespace Brinofen.Pvc.Parameter.Recipe
                 // characters throws.
                 string extUp = ext.Substring(0, 1).ToUpper() + ext.Substring(1,2);
 
-                string file_path = "recipes\\A\\"+ extUp + "Default." + ext;
+                string file_path = "recipes/A/"+ extUp + "Default." + ext;
                 // An existing default file is never overwritten, so edits made by users survive a
                 // restart.
                 if(!File.Exists(file_path))
@@ -216,7 +216,7 @@ namespace Brinofen.Pvc.Parameter.Recipe
                     ((IMemoryParameter)instance).Create();
                     instance.Write(file_path);
                 }
-                file_path = "recipes\\B\\" + extUp + "Default." + ext;
+                file_path = "recipes/B/" + extUp + "Default." + ext;
                 if (!File.Exists(file_path))
                 {
                     IRecipe instance = Activator.CreateInstance(item) as IRecipe;

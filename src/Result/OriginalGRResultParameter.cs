@@ -11,9 +11,9 @@ namespace Brinofen.Pvc.Parameter.Result
         /// </summary>
         public static bool IsLight(this Order order)
         {
-            // Counts as a light measurement for any order from Isc through Q3Umax in enum order,
+            // Counts as a light measurement for any order from Q1 through Q1R3 in enum order,
             // plus Q1SunsVoc; inserting or reordering enum members changes this range.
-            if ((order >= Order.Isc && order <= Order.Q3Umax) || order == Order.Q1SunsVoc)
+            if ((order >= Order.Q1 && order <= Order.Q1R3) || order == Order.Q1SunsVoc)
                 return true;
 
             return false;

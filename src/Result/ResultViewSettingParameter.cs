@@ -18,11 +18,11 @@ namespace Brinofen.Pvc.Parameter.Result
 
         public int DefinedSize => _definedSize;
 
-        public FieldAttribute(string name, ADOX.DataTypeEnum dataType, int definedSize)
+        public FieldAttribute(string name, ADOX.DataTypeEnum dataType, int len)
         {
             _name = name;
             _dataType = dataType;
-            _definedSize = definedSize;
+            _definedSize = len;
         }
 
         private string _name;

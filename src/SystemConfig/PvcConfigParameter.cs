@@ -69,7 +69,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             var cellclasses = new PvcConfigParameterCellClassesItem();
             // Relative recipe folders for sides A and B; both default to the recipe named
             // CcfDefault.
-            cellclasses.Path = new[] { @"recipes\A\", @"recipes\B\" };
+            cellclasses.Path = new[] { @"recipes/A/", @"recipes/B/" };
             cellclasses.File = new[] { "CcfDefault", "CcfDefault" };
             Add(cellclasses);
 

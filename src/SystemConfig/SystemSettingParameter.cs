@@ -297,7 +297,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
         public SystemSettingParameter() { }
 
         /// <summary>
-        /// Create calls Read first, so Parameters\SystemSetting.csv must already exist at creation.
+        /// Create calls Read first, so Parameters/SystemSetting.csv must already exist at creation.
         /// </summary>
         public override void Create()
         {
@@ -312,7 +312,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             // Clear resets the base items, but _second and _third are not cleared, so a second
             // Read appends and the flag indexes keep pointing at the first read's items.
             Clear();
-            _flat = SystemSettingCsv.Read("Parameters\\SystemSetting.csv");
+            _flat = SystemSettingCsv.Read("Parameters/SystemSetting.csv");
             var lets = SystemSettingCsv.ToHierarchy(_flat);
 
             for (int i = 0; i < lets.Count; i++)
@@ -348,7 +348,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
         /// </summary>
         public override void Write()
         {
-            SystemSettingCsv.Write("Parameters\\SystemSetting.csv", _flat);
+            SystemSettingCsv.Write("Parameters/SystemSetting.csv", _flat);
         }
 
 
