@@ -170,8 +170,8 @@ namespace Brinofen.Pvc.Parameter.Recipe
         /// </summary>
         public static void Create()
         {
-            // The A and B subfolders are only made when "recipes" itself is new. If "recipes"
-            // exists without them, the writes below fail.
+            // The A and B subfolders are only made here when "recipes" itself is new. If
+            // "recipes" exists without them, Write(file) below creates them.
             if (!Directory.Exists("recipes"))
             {
                 Directory.CreateDirectory("recipes");

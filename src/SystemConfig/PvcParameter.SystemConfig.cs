@@ -687,9 +687,9 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 {
                     if (property.Name.Equals(field))
                     {
-                        // A numeric value of exactly 0 or 1 is taken as a flag and written as the
-                        // bool false or true. Any other value is written as a double.
-                        if (double.Parse(value) == 0 || double.Parse(value) == 1)
+                        // A bool property takes its flag as 1 for true and anything else for
+                        // false. Any other numeric property is written as a double.
+                        if (property.PropertyType.IsBoolean())
                         {
                             property.SetValue(data, int.Parse(value) == 1);
                         }

@@ -309,9 +309,10 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public override void Read()
         {
-            // Clear resets the base items, but _second and _third are not cleared, so a second
-            // Read appends and the flag indexes keep pointing at the first read's items.
+            // Every read starts from empty lists, so the flag indexes point at this read's items.
             Clear();
+            _second.Clear();
+            _third.Clear();
             _flat = SystemSettingCsv.Read("Parameters/SystemSetting.csv");
             var lets = SystemSettingCsv.ToHierarchy(_flat);
 

@@ -1,0 +1,81 @@
+using System.IO;
+using Brinofen.Pvc.Parameter.Recipe;
+using Brinofen.Pvc.Parameter.SystemConfig;
+using Xunit;
+
+namespace Brinofen.Pvc.Parameter.Tests
+{
+    /// <summary>
+    /// J4 and J5: default recipe files, and recipe groups loaded by the names that they hold.
+    /// </summary>
+    public class RecipeTests
+    {
+        [Fact]
+        public void DefaultRecipeCreatorWritesTheMissingFilesAndKeepsAnExistingOne()
+        {
+            using (new TestFolder())
+            {
+                var cdf = new RecipeCdfParameter();
+                cdf.Create();
+                cdf.CellData.Busbar = 0.5;
+                cdf.Write("recipes/A/CdfDefault.cdf");
+
+                DefaultRecipeCreator.Create();
+
+                foreach (string side in new[] { "A", "B" })
+                {
+                    foreach (string file in new[] { "CcfDefault.ccf", "CdfDefault.cdf", "CtfDefault.ctf", "McfDefault.mcf", "KafDefault.kaf2", "FcfDefault.fcf" })
+                    {
+                        Assert.True(File.Exists($"recipes/{side}/{file}"), $"{side}/{file}");
+                    }
+                }
+                var read = new RecipeCdfParameter();
+                read.Read("recipes/A/CdfDefault.cdf");
+                Assert.Equal(0.5, read.CellData.Busbar);
+                read.Read("recipes/B/CdfDefault.cdf");
+                Assert.Equal(0.090, read.CellData.Busbar);
+            }
+        }
+
+        [Fact]
+        public void TwoSidedConfigLoadsEachSideByTheNamesInItsRecipes()
+        {
+            using (new TestFolder())
+            {
+                DefaultRecipeCreator.Create();
+                var ccf = new RecipeCcfParameter();
+                ccf.Read("recipes/B/CcfDefault.ccf");
+                ccf.CellType.Name = "CdfOther";
+                ccf.Write("recipes/B/CcfDefault.ccf");
+                var cdf = new RecipeCdfParameter();
+                cdf.Create();
+                cdf.CellData.Busbar = 0.5;
+                cdf.Write("recipes/B/CdfOther.cdf");
+                var ctf = new RecipeCtfParameter();
+                ctf.Create();
+                ctf.Q1.FlashConfig = "FcfOther";
+                ctf.Write("recipes/B/CtfDefault.ctf");
+                var fcf = new RecipeFcfParameter();
+                fcf.Create();
+                fcf.Common.TargetLoadVoltageA = 123;
+                fcf.Write("recipes/B/FcfOther.fcf");
+                var config = new PvcConfigParameter();
+                config.Create();
+                config.CellClasses.Type = 1;
+                config.Write();
+
+                var read = new PvcConfigParameter();
+                read.Read();
+
+                Assert.Equal(0.090, read.Recipe.A.Cdf.CellData.Busbar);
+                Assert.Equal(300, read.Recipe.A.Fcf.Common.TargetLoadVoltageA);
+                Assert.Equal(0.5, read.Recipe.B.Cdf.CellData.Busbar);
+                Assert.Equal(123, read.Recipe.B.Fcf.Common.TargetLoadVoltageA);
+                Assert.Same(read.Recipe.A, read.Recipe.Current);
+                read.Recipe.Face = 1;
+                Assert.Same(read.Recipe.B, read.Recipe.Current);
+                Assert.Equal("recipes/B/CdfOther.cdf", RecipeFileNameBuilder.GetCdfName(read, 1));
+            }
+        }
+    }
+}
