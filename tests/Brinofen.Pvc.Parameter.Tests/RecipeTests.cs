@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using Brinofen.Pvc.Parameter.Monitor;
 using Brinofen.Pvc.Parameter.Recipe;
 using Brinofen.Pvc.Parameter.SystemConfig;
 using Xunit;
@@ -6,7 +8,8 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J4 and J5: default recipe files, and recipe groups loaded by the names that they hold.
+    /// J4, J5, J10, J13 and J17: default recipe files, recipe groups loaded by the names that they
+    /// hold, the measurement order, the recipe summaries and the recipe file information.
     /// </summary>
     public class RecipeTests
     {
@@ -75,6 +78,50 @@ namespace Brinofen.Pvc.Parameter.Tests
                 read.Recipe.Face = 1;
                 Assert.Same(read.Recipe.B, read.Recipe.Current);
                 Assert.Equal("recipes/B/CdfOther.cdf", RecipeFileNameBuilder.GetCdfName(read, 1));
+            }
+        }
+
+        [Fact]
+        public void MeasurementSequenceParsesToNamesAndBack()
+        {
+            MeasurementSequenceEnum[] sequence = MeasurementSequenceParser.Parse("Q2,Q3H,Q3L,Q1");
+
+            Assert.Equal(new[] { MeasurementSequenceEnum.Q2, MeasurementSequenceEnum.Q3H, MeasurementSequenceEnum.Q3L, MeasurementSequenceEnum.Q1 }, sequence);
+            Assert.Equal("Q2,Q3H,Q3L,Q1", MeasurementSequenceParser.Parse(sequence));
+            Assert.Throws<ArgumentException>(() => MeasurementSequenceParser.Parse("Q2,Q4"));
+        }
+
+        [Fact]
+        public void SummariesShowTheMeasurementDurationAndPoints()
+        {
+            var ctf = new RecipeCtfParameter();
+            ctf.Create();
+            ctf.ResGFront.Duration = 20;
+            ctf.ResGFront.DataPoints = 100;
+            var cdf = new RecipeCdfParameter();
+            cdf.Create();
+
+            Assert.Equal("Light_Meausurement 10ms,250points", ctf.Q1ToString());
+            Assert.Equal("ResGridFront 20ms,100points", ctf.ResGFrontToString());
+            Assert.Equal("CorrectionProcedure=SimpleCP; Kfact=0", cdf.CellData.ToString());
+            Assert.Equal("Aux1, Tki = 2, SN = 5, OV = 3", new MonitorCellParameterItem { InputChannel = MonitorCellInputChannel.Aux1, Tki = 2, SerialNumber = 5, OutputVoltage = 3 }.ToString());
+        }
+
+        [Fact]
+        public void RecipeInfoGivesTheFileNameAndTimes()
+        {
+            using (var folder = new TestFolder())
+            {
+                File.WriteAllText("Cell.ccf", "");
+                var written = new DateTime(2025, 3, 4, 5, 6, 7);
+                File.SetLastWriteTime("Cell.ccf", written);
+
+                var info = new RecipeCcfInfoItem(Path.Combine(folder.Path, "Cell.ccf"));
+
+                Assert.Equal("Cell", info.Name);
+                Assert.Equal(Path.Combine(folder.Path, "Cell.ccf"), info.FullName);
+                Assert.Equal(written, info.LastWrite);
+                Assert.Equal(File.GetCreationTime("Cell.ccf"), info.Creation);
             }
         }
     }

@@ -8,7 +8,8 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J8: the system settings csv, its tree and the four flags read from it.
+    /// J8 and J15: the system settings csv, its tree and the four flags read from it, and the
+    /// named switches.
     /// </summary>
     public class SystemSettingTests
     {
@@ -70,6 +71,19 @@ namespace Brinofen.Pvc.Parameter.Tests
                 settings.Write();
                 Assert.Contains("3,ExportTemp,True,", File.ReadAllText(file));
             }
+        }
+
+        [Fact]
+        public void SwitchesStartWithTheirDefaults()
+        {
+            var switches = new SwitchParameter();
+            switches.Create();
+
+            Assert.Equal("ElectricalWarning", switches.ElectricalWarning.SwitchName);
+            Assert.Equal(100, switches.ElectricalWarning.DefaultValue);
+            Assert.False(switches.ElectricalWarning.IsOpen);
+            Assert.Equal("DrawA", switches.DrawA.SwitchName);
+            Assert.True(switches.DrawA.IsOpen);
         }
     }
 }
