@@ -82,15 +82,13 @@ namespace Brinofen.Pvc.Parameter.Batch
         }
 
         /// <summary>
-        /// A new item exports to Data with one default definition, the IVCurves folder.
+        /// A new item exports to Data with no definitions; Create of the parameter gives the
+        /// default one. The list starts empty because reading a file adds its definitions to it.
         /// </summary>
         public DataExportParameterItem()
         {
             _path = @"Data";
-            _items = new List<ExportItemDefition>()
-            {
-                new ExportItemDefition()
-            };
+            _items = new List<ExportItemDefition>();
         }
 
         public void Reset()
@@ -98,8 +96,7 @@ namespace Brinofen.Pvc.Parameter.Batch
         }
 
         /// <summary>
-        /// The field initial values are skipped here, so Items stays null because Copy only copies
-        /// Path.
+        /// Copy gives this item its own copies of the other's definitions.
         /// </summary>
         public DataExportParameterItem(DataExportParameterItem other)
         {
@@ -107,22 +104,22 @@ namespace Brinofen.Pvc.Parameter.Batch
         }
 
         /// <summary>
-        /// Shallow copy: the clone shares the same Items list, so adding or removing definitions on
-        /// one shows up on the other.
+        /// The clone has its own Items list and definitions.
         /// </summary>
         public IParameterItem Clone()
         {
-            return MemberwiseClone() as IParameterItem;
+            return new DataExportParameterItem(this);
         }
 
         /// <summary>
-        /// Only Path is copied; Items is left untouched. A null or wrong-typed argument fails with
-        /// NullReferenceException.
+        /// Path and copies of the definitions are taken; Items is replaced by a new list. A null or
+        /// wrong-typed argument fails with NullReferenceException.
         /// </summary>
         public void Copy(IParameterItem other)
         {
             var s = other as DataExportParameterItem;
             Path = s.Path;
+            Items = s.Items.ConvertAll(i => i.Clone());
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)
@@ -133,7 +130,8 @@ namespace Brinofen.Pvc.Parameter.Batch
     }
 
     /// <summary>
-    /// File-backed collection of export settings; Create adds the single default item.
+    /// File-backed collection of export settings; Create adds the single default item with one
+    /// default definition, the IVCurves folder.
     /// </summary>
     [AutoCreate]
     public class DataExportParameter : IFileParameter
@@ -150,7 +148,7 @@ namespace Brinofen.Pvc.Parameter.Batch
 
         public override void Create()
         {
-            this.Add(new DataExportParameterItem());
+            this.Add(new DataExportParameterItem() { Items = { new ExportItemDefition() } });
         }
     }
 }

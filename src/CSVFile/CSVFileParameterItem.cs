@@ -266,11 +266,7 @@ namespace Brinofen.Pvc.Parameter.CSVFile
             get => _jrev1;
             set => SetField(ref this._jrev1, value, nameof(Jrev1));
         }
-        /// <summary>
-        /// The Field attribute gives the column name "Jrev1" here as well, so Jrev1 and Jrev2 map
-        /// to the same column name.
-        /// </summary>
-        [Field("Jrev1", ADOX.DataTypeEnum.adVarWChar, len: 12)]
+        [Field("Jrev2", ADOX.DataTypeEnum.adVarWChar, len: 12)]
         [DisplayName("Jrev2")]
         [Description("")]
         public double Jrev2

@@ -168,12 +168,26 @@ namespace Brinofen.Pvc.Parameter.Calibration
         }
 
         /// <summary>
-        /// MemberwiseClone is shallow: the clone shares every array and list with this item, so Set
-        /// on one changes both.
+        /// The clone gets its own arrays and lists, so Set on one leaves the other as it is.
         /// </summary>
         public IParameterItem Clone()
         {
-            return this.MemberwiseClone() as IParameterItem;
+            List<double[]> CopyList(List<double[]> list) => list?.ConvertAll(a => (double[])a.Clone());
+            var item = this.MemberwiseClone() as ChannelParameterItem;
+            item._volCorrLoad = (int[])_volCorrLoad?.Clone();
+            item._voltage = (double[])_voltage?.Clone();
+            item._current = (double[])_current?.Clone();
+            item._load = (double[])_load?.Clone();
+            item._calbLoad = CopyList(_calbLoad);
+            item._calbVol = CopyList(_calbVol);
+            item._calbInsol2 = CopyList(_calbInsol2);
+            item._calbInsol = CopyList(_calbInsol);
+            item._calbCurrent = CopyList(_calbCurrent);
+            item._calbTcell = CopyList(_calbTcell);
+            item._calbTcell2 = CopyList(_calbTcell2);
+            item._calTmonicell = CopyList(_calTmonicell);
+            item._calTmonicell2 = CopyList(_calTmonicell2);
+            return item;
         }
 
         public void Copy(IParameterItem other)

@@ -1,6 +1,7 @@
 using Brinofen.Common;
 using Brinofen.Pvc.Parameter.Core;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brinofen.Pvc.Parameter.Chart
 {
@@ -164,14 +165,14 @@ namespace Brinofen.Pvc.Parameter.Chart
 
         /// <summary>
         /// Layout is assigned before Curves because its setter rebuilds the curves; the following
-        /// line then shares the other item's curve array rather than copying it.
+        /// line then gives this item clones of the other item's curves.
         /// </summary>
         public void Copy(IParameterItem other)
         {
             var o = other as TrendViewSettingParameterItem;
             Name = o.Name;
             Layout = o.Layout;
-            Curves = o.Curves;
+            Curves = o.Curves?.Select(c => c.Clone()).ToArray();
             UsedValues.Clear();
             UsedValues.AddRange(o.UsedValues);
         }

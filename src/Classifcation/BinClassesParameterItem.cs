@@ -103,17 +103,18 @@ namespace Brinofen.Pvc.Parameter.Classifcation
         }
 
         /// <summary>
-        /// This constructor does not create _judge, so the loop in Copy hits a null array.
+        /// this() creates the judge slots that Copy fills.
         /// </summary>
         public BinClassesParameterItem(BinClassesParameterItem other)
+            : this()
         {
             Copy(other);
         }
 
         public IParameterItem Clone()
         {
-            // Shallow copy: the clone shares the same Judge array and its items with this one.
-            return this.MemberwiseClone() as IParameterItem;
+            // The clone has its own Judge array and items.
+            return new BinClassesParameterItem(this);
         }
 
         /// <summary>
@@ -346,9 +347,7 @@ namespace Brinofen.Pvc.Parameter.Classifcation
                         typeCode == TypeCode.Int32 ||
                         typeCode == TypeCode.Int64)
                     {
-                        // Unboxing to int throws for Int16 and Int64 values, so in practice only
-                        // Int32 properties get through.
-                        return (int)property.GetValue(data);
+                        return Convert.ToDouble(property.GetValue(data));
                     }
                     else
                     {

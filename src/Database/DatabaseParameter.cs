@@ -1,6 +1,7 @@
 using Brinofen.Common;
 using Brinofen.Pvc.Parameter.Core;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brinofen.Pvc.Parameter.Database
 {
@@ -35,12 +36,14 @@ namespace Brinofen.Pvc.Parameter.Database
         }
 
         /// <summary>
-        /// Shallow copy. Both lists are shared with the source, so adding or removing columns in a
-        /// clone also changes the original.
+        /// The clone gets its own copies of both lists.
         /// </summary>
         public IParameterItem Clone()
         {
-            return MemberwiseClone() as IParameterItem;
+            var item = MemberwiseClone() as DatabaseParameterItem;
+            item._usedValues = _usedValues?.ToList();
+            item._fixedValues = _fixedValues?.ToList();
+            return item;
         }
 
         public void Copy(IParameterItem other)

@@ -14,30 +14,26 @@ namespace Brinofen.Pvc.Parameter.IvDiagram
         private bool _isCntDots;
         private bool _isPower;
 
-        /// <summary>
-        /// Only CorrectionType raises change notification. The four bool setters assign the field
-        /// directly, so bound views are not told when they change.
-        /// </summary>
         public bool IsCorrect
         {
             get { return _isCorrect; }
-            set { _isCorrect = value; }
+            set { SetField(ref _isCorrect, value); }
         }
 
         public bool IsFilter
         {
             get { return _isFilter; }
-            set { _isFilter = value; }
+            set { SetField(ref _isFilter, value); }
         }
         public bool IsCntDots
         {
             get { return _isCntDots; }
-            set { _isCntDots = value; }
+            set { SetField(ref _isCntDots, value); }
         }
         public bool IsPower
         {
             get { return _isPower; }
-            set { _isPower = value; }
+            set { SetField(ref _isPower, value); }
         }
         public CorrectionProcedureType CorrectionType
         {

@@ -74,12 +74,13 @@ namespace Brinofen.Pvc.Parameter.LogFile
             _fileSize = fileSize;
         }
         /// <summary>
-        /// Shallow copy. The clone shares the SelectLog array with the source, so changing a flag
-        /// in one shows in the other.
+        /// The clone gets its own copy of the SelectLog array.
         /// </summary>
         public IParameterItem Clone()
         {
-            return MemberwiseClone() as IParameterItem;
+            var item = MemberwiseClone() as LogFileSettingParamterItem;
+            item._selectLog = (bool[])_selectLog?.Clone();
+            return item;
         }
         /// <summary>
         /// other must be a LogFileSettingParamterItem, otherwise obj is null and the next line

@@ -89,11 +89,7 @@ namespace Brinofen.Pvc.Parameter.Monitor
             set { SetField(ref _useTestMeasurement, value, "UseTestMeasurement"); }
         }
 
-        /// <summary>
-        /// The display name repeats UseTestMeasurement, so in a property grid this flag shows under
-        /// the same label as the one above it.
-        /// </summary>
-        [DisplayName("UseTestMeasurement")]
+        [DisplayName("CheckTestLimits")]
         public bool CheckTestLimits
         {
             get { return _checkTestLimits; }

@@ -74,8 +74,7 @@ namespace Brinofen.Pvc.Parameter.Monitor
         public MonitorCellCalibrationResultParameterItem this[int index] { get { return base[index] as MonitorCellCalibrationResultParameterItem; } }
 
         /// <summary>
-        /// The constructor already adds seven items, so if Create also runs the list holds
-        /// fourteen; the named properties read only the first seven.
+        /// The constructor already adds seven items; Create starts over with seven new ones.
         /// </summary>
         public MonitorCellCalibrationResultParameter()
         {
@@ -90,6 +89,7 @@ namespace Brinofen.Pvc.Parameter.Monitor
 
         public override void Create()
         {
+            Clear();
             Add(new MonitorCellCalibrationResultParameterItem());
             Add(new MonitorCellCalibrationResultParameterItem());
             Add(new MonitorCellCalibrationResultParameterItem());

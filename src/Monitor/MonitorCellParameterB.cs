@@ -40,11 +40,7 @@ namespace Brinofen.Pvc.Parameter.Monitor
         }
 
         private double _tki;
-        /// <summary>
-        /// This display name is the same as the one on Temperature, so both properties show the
-        /// label Temperature.
-        /// </summary>
-        [DisplayName("Temperature")]
+        [DisplayName("Tki")]
         public double Tki
         {
             get { return _tki; }

@@ -68,13 +68,9 @@ namespace Brinofen.Pvc.Parameter.Monitor
 
         private List<MonitorCellReferenceCalibParameterItem> _mvToInsolResultItems;
 
-        /// <summary>
-        /// The getter returns the CalibResultItems list while the setter writes a separate field,
-        /// so a value set here is not what this property reads back.
-        /// </summary>
         public List<MonitorCellReferenceCalibParameterItem> MvToInsolResultItems
         {
-            get { return _calibResultItems; }
+            get { return _mvToInsolResultItems; }
             set { _mvToInsolResultItems = value; }
         }
 

@@ -112,8 +112,7 @@ namespace Brinofen.Pvc.Parameter.Monitor
         {
         }
         /// <summary>
-        /// Skips blank names and stops at the first named item, so the result holds at most one
-        /// name.
+        /// The names of all sets, in order, skipping blank names.
         /// </summary>
         private string[] GetNames()
         {
@@ -122,7 +121,6 @@ namespace Brinofen.Pvc.Parameter.Monitor
             {
                 if (string.IsNullOrWhiteSpace(this[i].Name)) continue;
                 names.Add(this[i].Name);
-                break;
             }
             return names.ToArray();
         }

@@ -82,13 +82,14 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             for (var i = 0; i < _parameters.Count; i++)
             {
                 // A file-backed parameter loads itself from its file. Every other parameter is
-                // built in memory by Create.
+                // built in memory by Create, starting from an empty list on each read.
                 if (_parameters[i] is IFileParameter fileInterface)
                 {
                     fileInterface.Read();
                 }
                 else
                 {
+                    (_parameters[i] as IMemoryParameter)?.Clear();
                     _parameters[i].Create();
                 }
                 // Progress advances after every parameter, whether it was read from a file or

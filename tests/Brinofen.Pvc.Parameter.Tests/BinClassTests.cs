@@ -64,5 +64,19 @@ namespace Brinofen.Pvc.Parameter.Tests
             Assert.Equal("", classes.GetClass(new ResultParameterItem { Isc = 20 }));
             Assert.Equal(500, classes.Items.Count);
         }
+
+        [Fact]
+        public void CopiedAndClonedRulesKeepTheirOwnRanges()
+        {
+            List<BinClassesParameterItem> rules = ReadRules();
+
+            var copy = new BinClassesParameterItem(rules[0]);
+            var clone = (BinClassesParameterItem)rules[0].Clone();
+            clone.Judge[0].Max = 100;
+
+            Assert.Equal("Isc", copy.Judge[0].Variable);
+            Assert.Equal(9, copy.Judge[0].Max);
+            Assert.Equal(9, rules[0].Judge[0].Max);
+        }
     }
 }

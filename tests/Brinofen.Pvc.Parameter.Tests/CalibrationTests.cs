@@ -25,6 +25,11 @@ namespace Brinofen.Pvc.Parameter.Tests
             Assert.Same(channels[0].CalbrationVol, channels[0].GetChannelList()[2]);
             Assert.Equal(defaults[0].CalbrationCurrent, channels[0].CalbrationCurrent);
             Assert.Equal(defaults[0].CalbrationInsol2, channels[0].CalbrationInsol2);
+
+            var clone = (ChannelParameterItem)channels[0].Clone();
+            clone.Set(2, defaults[0].CalbrationVol);
+            Assert.Equal(data, channels[0].CalbrationVol);
+            Assert.Equal(defaults[0].CalbrationVol, clone.CalbrationVol);
         }
 
         [Fact]
@@ -48,12 +53,26 @@ namespace Brinofen.Pvc.Parameter.Tests
             var reference = new RefMonitorCellParameter();
             reference.Create();
             reference.Add(new RefMonitorCellParameterItem { Name = "second" });
+            Assert.Equal(new[] { "default", "second" }, reference.Names);
             Assert.Equal("default", reference.GetActive().Name);
             reference.SetActive("second");
             Assert.Same(reference.Get("second"), reference.GetActive());
             Assert.False(reference[0].Active);
             reference.SetActive("Unknown");
             Assert.Null(reference.GetActive());
+        }
+
+        [Fact]
+        public void MvToInsolResultsAreKeptApartFromTheCalibrationResults()
+        {
+            var calibration = new MonitorCellReferenceCalibParameter();
+            calibration.Create();
+            var results = new List<MonitorCellReferenceCalibParameterItem>();
+
+            calibration.MvToInsolResultItems = results;
+
+            Assert.Same(results, calibration.MvToInsolResultItems);
+            Assert.NotSame(results, calibration.CalibResultItems);
         }
     }
 }

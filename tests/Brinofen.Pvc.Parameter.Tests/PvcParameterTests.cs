@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Brinofen.Pvc.Parameter.Batch;
+using Brinofen.Pvc.Parameter.Monitor;
 using Brinofen.Pvc.Parameter.Recipe;
 using Brinofen.Pvc.Parameter.SystemConfig;
+using Brinofen.Pvc.Parameter.User;
 using Xunit;
 
 namespace Brinofen.Pvc.Parameter.Tests
@@ -61,6 +64,9 @@ namespace Brinofen.Pvc.Parameter.Tests
                 Assert.Same(switches, parameters.Get<SwitchParameter>());
                 Assert.Equal(42, parameters.Get<SwitchParameter>().ElectricalWarning.DefaultValue);
                 Assert.True(File.Exists("Parameters/SwitchParameter.xml"));
+                Assert.Single(parameters.Get<DataExportParameter>()[0].Items);
+                Assert.Equal(7, parameters.Get<MonitorCellCalibrationResultParameter>().Count);
+                Assert.Single(parameters.Get<UserParameter>());
             }
         }
     }
