@@ -168,12 +168,14 @@ namespace Brinofen.Pvc.Parameter.Recipe
             FETCurve2 = adpatedItem.FETCurve2;
             FETCurve3 = adpatedItem.FETCurve3;
             Autoadaptation = adpatedItem.Autoadaptation;
+            BeforeXFVol = adpatedItem.BeforeXFVol;
+            AfterXFVol = adpatedItem.AfterXFVol;
             // Feedbacks are copied element by element into the existing array instead of replacing
-            // it. Nothing is copied when either array is null. The count copied is this item's
-            // array length, so a target of length 4 receives source elements 0 to 3.
+            // it. Nothing is copied when either array is null. The count copied is the shorter
+            // array's length, so a target of length 4 receives source elements 0 to 3.
             if (adpatedItem.Feedbacks != null && Feedbacks != null)
             {
-                Array.Copy(adpatedItem.Feedbacks, Feedbacks, Feedbacks.Length);
+                Array.Copy(adpatedItem.Feedbacks, Feedbacks, Math.Min(Feedbacks.Length, adpatedItem.Feedbacks.Length));
             }
         }
 

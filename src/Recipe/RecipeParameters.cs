@@ -77,6 +77,11 @@ namespace Brinofen.Pvc.Parameter.Recipe
         public int Face { get => _face; set => SetField(ref _face, value, "Face"); }
 
         /// <summary>
+        /// The number of groups: 1, or 2 with a B group.
+        /// </summary>
+        public int Count => _recipes.Length;
+
+        /// <summary>
         /// With the default count of 1 there is no B group.
         /// </summary>
         public RecipeGroupCollection(int count = 1)

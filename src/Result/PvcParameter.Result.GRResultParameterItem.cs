@@ -546,9 +546,10 @@ namespace Brinofen.Pvc.Parameter.Result
         /// <remarks>datetime: 2019/7/11 17:24:44</remarks>
         public IParameterItem Clone()
         {
-            // A memberwise copy. The clone shares the resistance array and the list arrays with
-            // the original, so writing through one shows in the other.
-            return MemberwiseClone() as IParameterItem;
+            // A new item that Copy fills, so the clone has its own resistance array and lists.
+            var item = new GRResultParameterItem();
+            item.Copy(this);
+            return item;
         }
 
         /// <summary>
@@ -572,11 +573,10 @@ namespace Brinofen.Pvc.Parameter.Result
         {
             GRResultParameterItem item = other as GRResultParameterItem;
             // Array.Copy writes into the existing arrays, so the target must be at least as long
-            // as the source. The list arrays copy references, which leaves both items sharing the
-            // same List instances.
+            // as the source. Each list is copied, so the two items share no List instances.
             Array.Copy(item.Items, Items, item.Items.Length);
-            Array.Copy(item.ILists, ILists, item.ILists.Length);
-            Array.Copy(item.ULists, ULists, item.ULists.Length);
+            Array.Copy(Array.ConvertAll(item.ILists, l => new List<double>(l)), ILists, item.ILists.Length);
+            Array.Copy(Array.ConvertAll(item.ULists, l => new List<double>(l)), ULists, item.ULists.Length);
             // These assign the values just copied. The effect is that PropertyChanged is raised
             // for every named resistance.
             RC_F_0 = item.RC_F_0;
@@ -742,8 +742,10 @@ namespace Brinofen.Pvc.Parameter.Result
         /// <remarks>datetime: 2019/9/29 16:43:44</remarks>
         public IParameterItem Clone()
         {
-            // A memberwise copy. The clone shares the UsedValues lists with the original.
-            return MemberwiseClone() as IParameterItem;
+            // A memberwise copy with its own copies of the UsedValues lists.
+            var item = MemberwiseClone() as GRResultViewSettingParameterItem;
+            item._usedValues = _usedValues?.ConvertAll(group => new List<string>(group));
+            return item;
         }
 
         /// <summary>

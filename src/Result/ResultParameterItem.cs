@@ -37,8 +37,8 @@ namespace Brinofen.Pvc.Parameter.Result
         private string _comment;
         private int _bin;
         /// <summary>
-        /// Written by the QName setter and the three-argument constructor, but the QName getter
-        /// does not read it.
+        /// Written by the QName setter and the three-argument constructor; while it is null, QName
+        /// reports the Order name.
         /// </summary>
         private string _qName;
         private Order _order;
@@ -929,13 +929,13 @@ namespace Brinofen.Pvc.Parameter.Result
         [Field("QName", ADOX.DataTypeEnum.adVarWChar, 100)]
         public string QName
         {
-            // Derived from Order on every read. Setting QName changes neither Order nor the value
-            // returned here.
+            // The name that was set, or else derived from Order on every read. Setting QName does
+            // not change Order.
             get
             {
                 // Enum.GetName returns null when _order holds a number that is not a defined Order
                 // member.
-                return Enum.GetName(typeof(Order), _order);
+                return _qName ?? Enum.GetName(typeof(Order), _order);
             }
             set
             {
@@ -1626,7 +1626,7 @@ namespace Brinofen.Pvc.Parameter.Result
             }
         }
         /// <summary>
-        /// Has no Field attribute and is not taken over by Copy.
+        /// Has no Field attribute.
         /// </summary>
         [Browsable(false)]
         public double IscFlt
@@ -1955,8 +1955,8 @@ namespace Brinofen.Pvc.Parameter.Result
             }
             this._icors = _icors.ToArray();
             this._ucors = _ucors.ToArray();
-            // Sets only _qName, so the QName getter still reports the default Order. _items is
-            // null for instances built this way.
+            // Sets only _qName, so Order keeps its default. _items is null for instances built
+            // this way.
             this._qName = qName;
         }
 
@@ -1965,12 +1965,16 @@ namespace Brinofen.Pvc.Parameter.Result
         #region Methods
 
         /// <summary>
-        /// Shallow copy. The clone shares every array and list with the original, including _items,
-        /// so changing a resistance on either one changes both.
+        /// The clone has its own resistances and reading lists; the curve arrays are shared with
+        /// the original.
         /// </summary>
         public IParameterItem Clone()
         {
-            return MemberwiseClone() as IParameterItem;
+            var item = MemberwiseClone() as ResultParameterItem;
+            item._items = (double[])_items?.Clone();
+            item._iLists = _iLists == null ? null : Array.ConvertAll(_iLists, l => new List<double>(l));
+            item._uLists = _uLists == null ? null : Array.ConvertAll(_uLists, l => new List<double>(l));
+            return item;
         }
 
         /// <summary>
@@ -1996,9 +2000,9 @@ namespace Brinofen.Pvc.Parameter.Result
                     item._uLists[i] = new List<double>();
                 }
             }
-            // 虽然拷贝的上下限，原来的上下限对象也可继续使用，因为上下限有引用但没有对象复制
-            Array.Copy(item.ILists, ILists, item.ILists.Length);
-            Array.Copy(item.ULists, ULists, item.ULists.Length);
+            // Each list is copied, so the two items share no List instances.
+            Array.Copy(Array.ConvertAll(item.ILists, l => new List<double>(l)), ILists, item.ILists.Length);
+            Array.Copy(Array.ConvertAll(item.ULists, l => new List<double>(l)), ULists, item.ULists.Length);
             // These go through the named setters into this._items, so _items must already be
             // allocated. Each assignment raises its own PropertyChanged.
             RC_F_0 = item.RC_F_0;
@@ -2048,11 +2052,28 @@ namespace Brinofen.Pvc.Parameter.Result
             Jvld2 = item.Jvld2;
             Uvld1 = item.Uvld1;
             Uvld2 = item.Uvld2;
-            // Only Icors and Ucors are shared among the curve arrays; the target's raw, filtered,
-            // Ecors, Hy and Powers arrays are left as they were. CreateTime, Comment, Order,
-            // QName, Class, I01, I02, PFF and IscFlt are not copied either.
+            // The curve arrays are shared with the source, not copied.
             Icors = item.Icors;
             Ucors = item.Ucors;
+            Ecors = item.Ecors;
+            HyUcors = item.HyUcors;
+            HyIcors = item.HyIcors;
+            Iflts = item.Iflts;
+            Uflts = item.Uflts;
+            Eflts = item.Eflts;
+            Iraws = item.Iraws;
+            Uraws = item.Uraws;
+            Eraws = item.Eraws;
+            Powers = item.Powers;
+            CreateTime = item.CreateTime;
+            Comment = item.Comment;
+            Order = item.Order;
+            QName = item._qName;
+            Class = item.Class;
+            I01 = item.I01;
+            I02 = item.I02;
+            PFF = item.PFF;
+            IscFlt = item.IscFlt;
             RserIEC = item.RserIEC;
             RserLf = item.RserLf;
             RserDf = item.RserDf;

@@ -51,49 +51,49 @@ namespace Brinofen.Pvc.Parameter.Result
         public ResultViewGraphicData LargeGraphic1
         {
             get { return _largeGraphic1; }
-            set { SetField(ref _largeGraphic1, value); }
+            set { SetField(ref _largeGraphic1, value); _largeGraphics[0] = value; }
         }
 
         public ResultViewGraphicData LargeGraphic2
         {
             get { return _largeGraphic2; }
-            set { SetField(ref _largeGraphic2, value); }
+            set { SetField(ref _largeGraphic2, value); _largeGraphics[1] = value; }
         }
 
         public ResultViewGraphicData SmallGraphic1
         {
             get { return _smallGraphic1; }
-            set { SetField(ref _smallGraphic1, value); }
+            set { SetField(ref _smallGraphic1, value); _smallGraphics[0] = value; }
         }
 
         public ResultViewGraphicData SmallGraphic2
         {
             get { return _smallGraphic2; }
-            set { SetField(ref _smallGraphic2, value); }
+            set { SetField(ref _smallGraphic2, value); _smallGraphics[1] = value; }
         }
 
         public ResultViewGraphicData SmallGraphic3
         {
             get { return _smallGraphic3; }
-            set { SetField(ref _smallGraphic3, value); }
+            set { SetField(ref _smallGraphic3, value); _smallGraphics[2] = value; }
         }
 
         public ResultViewGraphicData SmallGraphic4
         {
             get { return _smallGraphic4; }
-            set { SetField(ref _smallGraphic4, value); }
+            set { SetField(ref _smallGraphic4, value); _smallGraphics[3] = value; }
         }
 
         public ResultViewGraphicData SmallGraphic5
         {
             get { return _smallGraphic5; }
-            set { SetField(ref _smallGraphic5, value); }
+            set { SetField(ref _smallGraphic5, value); _smallGraphics[4] = value; }
         }
 
         public ResultViewGraphicData SmallGraphic6
         {
             get { return _smallGraphic6; }
-            set { SetField(ref _smallGraphic6, value); }
+            set { SetField(ref _smallGraphic6, value); _smallGraphics[5] = value; }
         }
 
         public List<List<string>> UsedValues
@@ -116,9 +116,8 @@ namespace Brinofen.Pvc.Parameter.Result
         {
             Layout = ResultViewLayout.OneLarge;
 
-            // The arrays copy the graphic fields as they stand at construction, which is their
-            // default; a later assignment to LargeGraphic1 and the rest does not update these
-            // arrays. If ResultViewGraphicData is a class, both arrays hold only nulls.
+            // The arrays start with the graphic fields' defaults; each graphic setter keeps its
+            // slot up to date.
             _largeGraphics = new[] { _largeGraphic1, _largeGraphic2 };
             _smallGraphics = new[] { _smallGraphic1, _smallGraphic2, _smallGraphic3, _smallGraphic4, _smallGraphic5, _smallGraphic6 };
         }
@@ -166,28 +165,39 @@ namespace Brinofen.Pvc.Parameter.Result
         #region IParameterItem成员
 
         /// <summary>
-        /// This constructor skips the default constructor, so Layout is left at its enum default,
-        /// LargeGraphics and SmallGraphics are null, and only Name is copied.
+        /// this() builds the graphic arrays first, then Copy takes the other item's settings.
         /// </summary>
         public ResultViewSettingParameterItem(ResultViewSettingParameterItem other)
+            : this()
         {
             Copy(other);
         }
 
         public IParameterItem Clone()
         {
-            // Shallow copy: the clone shares UsedValues and the graphic arrays with the original.
-            return MemberwiseClone() as IParameterItem;
+            // The clone gets its own UsedValues lists and graphic arrays.
+            return new ResultViewSettingParameterItem(this);
         }
 
         /// <summary>
-        /// Copies only Name and throws NullReferenceException if other is null or of another type.
+        /// Copies the name, layout, graphics and copies of the value groups; throws
+        /// NullReferenceException if other is null or of another type.
         /// </summary>
         public void Copy(IParameterItem other)
         {
             ResultViewSettingParameterItem viewSetting = other as ResultViewSettingParameterItem;
 
             Name = viewSetting.Name;
+            Layout = viewSetting.Layout;
+            LargeGraphic1 = viewSetting.LargeGraphic1;
+            LargeGraphic2 = viewSetting.LargeGraphic2;
+            SmallGraphic1 = viewSetting.SmallGraphic1;
+            SmallGraphic2 = viewSetting.SmallGraphic2;
+            SmallGraphic3 = viewSetting.SmallGraphic3;
+            SmallGraphic4 = viewSetting.SmallGraphic4;
+            SmallGraphic5 = viewSetting.SmallGraphic5;
+            SmallGraphic6 = viewSetting.SmallGraphic6;
+            UsedValues = viewSetting.UsedValues?.ConvertAll(group => new List<string>(group));
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

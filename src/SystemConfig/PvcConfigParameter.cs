@@ -109,9 +109,9 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             bool isFull = CellClasses.Type == 0;
             int totalNumber = isFull ? 1 : 2;
 
-            // The collection is sized only on first read, so a later change of Type from 0 to
-            // non-zero keeps a one-entry collection and indexing [1] depends on that collection.
-            if (_recipe == null)
+            // A new collection is made on the first read and whenever Type asks for another
+            // number of groups.
+            if (_recipe == null || _recipe.Count != totalNumber)
             {
                 _recipe = new RecipeGroupCollection(totalNumber);
             }

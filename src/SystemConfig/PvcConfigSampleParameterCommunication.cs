@@ -124,12 +124,13 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
         {
             var item = other as PvcConfigParameterCommunicationItem;
             // Copies into the existing endpoint objects, whose setters are bypassed, so no change
-            // notification fires. ConnectPlc is not copied.
+            // notification fires.
             for (var i = 0; i < Items.Length; i++)
             {
                 Items[i].Copy(item.Items[i]);
             }
             Real = item.Real;
+            ConnectPlc = item.ConnectPlc;
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

@@ -2,6 +2,7 @@ using Brinofen.Common;
 using Brinofen.Pvc.Parameter.Core;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -116,9 +117,8 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 }
                 else if (type == "double")
                 {
-                    // Parsing uses the current culture, so a file written as "1.5" reads
-                    // differently under a comma-decimal locale.
-                    value = double.Parse(str);
+                    // The file always holds a dot decimal, whatever the machine's locale.
+                    value = double.Parse(str, CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -159,7 +159,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 for (int i = 0; i < list.Count; i++)
                 {
                     var tt = list[i];
-                    line = $"{tt.Level},{tt.Name},{tt.Value?.ToString()},{tt.Type},{tt.Description}";
+                    line = $"{tt.Level},{tt.Name},{Convert.ToString(tt.Value, CultureInfo.InvariantCulture)},{tt.Type},{tt.Description}";
 
                     sw.WriteLine(line);
 
@@ -214,9 +214,10 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
         }
 
         /// <summary>
-        /// Copy leaves _items unset here, so Items is null on instances built this way.
+        /// this() gives the copy its own empty Items list; Copy does not copy the children.
         /// </summary>
         public SystemSettingParameterItem(SystemSettingParameterItem other)
+            : this()
         {
             Copy(other);
         }

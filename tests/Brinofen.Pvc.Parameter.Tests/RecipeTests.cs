@@ -82,6 +82,23 @@ namespace Brinofen.Pvc.Parameter.Tests
         }
 
         [Fact]
+        public void ReReadAfterATypeChangeLoadsBothSides()
+        {
+            using (new TestFolder())
+            {
+                DefaultRecipeCreator.Create();
+                var config = new PvcConfigParameter();
+                config.Read();
+                config.CellClasses.Type = 1;
+                config.Write();
+
+                config.Read();
+
+                Assert.Equal(0.090, config.Recipe.B.Cdf.CellData.Busbar);
+            }
+        }
+
+        [Fact]
         public void MeasurementSequenceParsesToNamesAndBack()
         {
             MeasurementSequenceEnum[] sequence = MeasurementSequenceParser.Parse("Q2,Q3H,Q3L,Q1");

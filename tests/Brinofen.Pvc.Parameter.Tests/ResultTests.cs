@@ -32,6 +32,20 @@ namespace Brinofen.Pvc.Parameter.Tests
             Assert.Equal(2, copy.Bin);
             Assert.Equal(0, copy.RG_R_34);
             Assert.Same(curve, copy.Icors);
+            Assert.Same(curve, copy.Iraws);
+
+            source.Order = Order.Q2;
+            source.CreateTime = "2025-01-02";
+            source.ILists[3].Add(1.5);
+            copy = new ResultParameterItem(source);
+            var clone = (ResultParameterItem)source.Clone();
+            copy.ILists[3].Add(2.5);
+            clone.ILists[3].Add(3.5);
+            clone.RG_R_34 = 7;
+            Assert.Equal(Order.Q2, copy.Order);
+            Assert.Equal("2025-01-02", copy.CreateTime);
+            Assert.Equal(new[] { 1.5 }, source.ILists[3]);
+            Assert.Equal(0.25, source.RG_R_34);
         }
 
         [Fact]

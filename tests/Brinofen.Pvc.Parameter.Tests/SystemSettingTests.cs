@@ -36,6 +36,7 @@ namespace Brinofen.Pvc.Parameter.Tests
                 Assert.Equal(1.5, tree[0].Items[1].Items[0].Value);
                 Assert.Equal(5, rows[1].Value);
                 Assert.Null(rows[0].Type);
+                Assert.Empty(new SystemSettingParameterItem(tree[0]).Items);
                 SystemSettingCsv.Write("settings.csv", rows);
                 List<SystemSettingParameterItem> read = SystemSettingCsv.Read("settings.csv");
                 Assert.Equal(rows.Select(i => $"{i.Level}|{i.Name}|{i.Value}|{i.Type}|{i.Description}"),
