@@ -30,9 +30,9 @@ namespace Brinofen.Pvc.Parameter.Recipe
                 IEC60891A_Tki = 0.0045,
                 Busbar = 0.090,
                 CellParamArea = 25.2,
-                TcellChannel = 0x0003,
+                TcellChannel = 3,
                 Tcell = 25.0,
-                TmcellChannel = 0x0001,
+                TmcellChannel = 1,
                 Tmonicell = 25.0,
                 CellTempSlope = 1.2,
                 CellTempOffset = -5.2

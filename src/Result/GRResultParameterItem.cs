@@ -525,8 +525,8 @@ namespace Brinofen.Pvc.Parameter.Result
         public GRResultParameterItem()
         {
           // The size is taken from RG_R_34, the last named resistance, so the arrays have its
-          // value plus one slots. For example, a value of 19 gives 20 slots.
-          int size= (int)(Enum.Parse(typeof(ResistanceIndex),"RG_R_34"));
+          // value plus one slots: 31 gives 32 slots.
+          int size= (int)ResistanceIndex.RG_R_34;
             _items = new double[size+1];
             _iLists = new List<double>[size+1];
             _uLists = new List<double>[size+1];

@@ -1852,7 +1852,7 @@ namespace Brinofen.Pvc.Parameter.Result
             _createTime = "";
             _comment = "";
             // Adding 1 to the last index turns it into a count, so RG_R_34 itself gets a slot.
-            int length = (int)(ResistanceIndex.RG_R_34 + 0x1);
+            int length = (int)ResistanceIndex.RG_R_34 + 1;
             _items = new double[length];
             _iLists = new List<double>[length];
             _uLists = new List<double>[length];
@@ -1917,7 +1917,7 @@ namespace Brinofen.Pvc.Parameter.Result
         /// </summary>
         public ResultParameterItem(double[] iraws, double[] uraws, double[] eraws, double[] iflts, double[] uflts, double[] eflts)
         {
-            int length = (int)(ResistanceIndex.RG_R_34 + 0x1);
+            int length = (int)ResistanceIndex.RG_R_34 + 1;
             _items = new double[length];
             _iLists = new List<double>[length];
             _uLists = new List<double>[length];
@@ -1988,13 +1988,14 @@ namespace Brinofen.Pvc.Parameter.Result
             // NullReferenceException.
             ResultParameterItem item = other as ResultParameterItem;
             // Fills in missing per-index storage on the source object itself, not on this
-            // instance, and uses a fixed size of 32.
+            // instance, with one slot per ResistanceIndex value.
             if (item.ILists == null)
             {
-                item._iLists = new List<double>[32];
-                item._uLists = new List<double>[32];
-                item._items = new double[32];
-                for (int i = 0; i < 32; i++ )
+                int length = (int)ResistanceIndex.RG_R_34 + 1;
+                item._iLists = new List<double>[length];
+                item._uLists = new List<double>[length];
+                item._items = new double[length];
+                for (int i = 0; i < length; i++ )
                 {
                     item._iLists[i] = new List<double>();
                     item._uLists[i] = new List<double>();
