@@ -129,7 +129,7 @@ namespace Brinofen.Pvc.Parameter.Calibration
         {
             // The list holds references to the existing lists, not copies, so writing into its
             // arrays changes this item.
-            List<List<double[]>> list = new List<List<double[]>>()
+            return new List<List<double[]>>()
             {   CalbrationLoad,
                 CalbrationCurrent,
                 CalbrationVol,
@@ -139,7 +139,6 @@ namespace Brinofen.Pvc.Parameter.Calibration
                 CalbrationTCell2,
                 CalbrationTmonicell1,
                 CalbrationTmonicell2};
-            return list;
         }
 
         public ChannelParameterItem()

@@ -129,16 +129,14 @@ namespace Brinofen.Pvc.Parameter.Classifcation
                 {
                     // For a boolean property, "1", "true" in any case, and an empty cell all give
                     // true; anything else gives false.
-                    object data1 = value == "1" || value.ToLower()=="true"||value=="" ? true : false;
-                    info.SetValue(data, data1);
+                    info.SetValue(data, value == "1" || value.ToLower()=="true"||value=="");
                 }
                 else
                 {
                     // Other properties go through the type's converter, so a bad number in the Bin
                     // column throws here.
                     TypeConverter converter = TypeDescriptor.GetConverter(info.PropertyType);
-                    object data1 = converter.ConvertFrom(value);
-                    info.SetValue(data, data1);
+                    info.SetValue(data, converter.ConvertFrom(value));
                 }
             }
         }

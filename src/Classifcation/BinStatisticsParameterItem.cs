@@ -73,7 +73,6 @@ namespace Brinofen.Pvc.Parameter.Classifcation
 
         public void Copy(IParameterItem other)
         {
-            BinStatisticsParameterItem item = other as BinStatisticsParameterItem;
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

@@ -220,12 +220,10 @@ namespace Brinofen.Pvc.Parameter.Information
         }
 
         /// <summary>
-        /// The cast result is never used and no field is assigned, so calling Copy leaves this item
-        /// unchanged.
+        /// No field is assigned, so calling Copy leaves this item unchanged.
         /// </summary>
         public void Copy(IParameterItem other)
         {
-            ErrorInfoItem s = other as ErrorInfoItem;
         }
 
         public void Reset()

@@ -122,16 +122,9 @@ namespace Brinofen.Pvc.Parameter.LogFile
         {
             // Default flag set of 37 entries. Any item later copied from this one needs an array
             // of at least this length.
-            bool[] bolOption = new bool[] { true, false, true, true, true, true, false, true, true, false, true, true, true, true, true,
+            bool[] selectLog = new bool[] { true, false, true, true, true, true, false, true, true, false, true, true, true, true, true,
 true, true, true, true, true, true, false, true, true, false, true, true, true, true, true, true, true, true, true, true, true, true };
-            int i32LogLevel = 5;
-            bool BolCreate = true;
-            int i32Profix = 2;
-            int i32FileSize = 22;
-            int i32SaveDay = 333;
-            // The argument order is saveDays before fileSize, the reverse of the local
-            // declarations above.
-            this.Add(new LogFileSettingParamterItem(bolOption, i32LogLevel,BolCreate , i32Profix,i32SaveDay, i32FileSize));
+            this.Add(new LogFileSettingParamterItem(selectLog, logLevel: 5, isCreaWeekly: true, selectProfix: 2, saveDays: 333, fileSize: 22));
         }
     }
 }

@@ -289,9 +289,7 @@ namespace Brinofen.Pvc.Parameter.Monitor
         /// </summary>
         public void Copy(IParameterItem other)
         {
-            if (this == other)
-            { }
-            else
+            if (this != other)
                 ReflectionExtension.Copy<CalibCellDataParameterItem>(this, (CalibCellDataParameterItem)other);
         }
 

@@ -232,7 +232,7 @@ namespace Brinofen.Pvc.Parameter.Recipe
         /// is also 0.
         /// </summary>
         [XmlIgnore]
-        public double Split => ((double)_duration/(double)_dataPoints);
+        public double Split => ((double)_duration/_dataPoints);
 
 
 

@@ -263,7 +263,7 @@ namespace Brinofen.Pvc.Parameter.Recipe
         /// </summary>
         public override string ToString()
         {
-            return $"CorrectionProcedure={_correctionType.ToString()}; Kfact={_iec60891_Kfact.ToString()}";
+            return $"CorrectionProcedure={_correctionType}; Kfact={_iec60891_Kfact}";
         }
     }
 }

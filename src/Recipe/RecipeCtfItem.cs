@@ -242,7 +242,7 @@ namespace Brinofen.Pvc.Parameter.Recipe
         /// 0.04.
         /// </summary>
         [XmlIgnore]
-        public double Split { get => (double)_duration / (double)_dataPoints; }
+        public double Split { get => (double)_duration / _dataPoints; }
 
         public double FlashThreshold
         {

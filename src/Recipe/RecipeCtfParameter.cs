@@ -120,66 +120,50 @@ namespace Brinofen.Pvc.Parameter.Recipe
 
         public string Q1ToString()
         {
-            RecipeCtfItem Q1 = this.Q1;
-
             // Gives text like "Light_Meausurement 10ms,250points" with the defaults. It throws
             // NullReferenceException if index 0 is not a RecipeCtfItem.
-            return $"{Measure.Light_Meausurement.ToString()} {Q1.Duration.ToString()}ms,{Q1.DataPoints.ToString()}points";
+            return $"{Measure.Light_Meausurement} {Q1.Duration}ms,{Q1.DataPoints}points";
         }
 
         public string Q2ToString()
         {
-            RecipeCtfItem Q2 = this.Q2;
-
             // The label comes from the Measure enum, not from Q2.Measure, so it stays the same
             // whatever value the item holds.
-            return $"{Measure.Dark_Reverse.ToString()} {Q2.Duration.ToString()}ms,{Q2.DataPoints.ToString()}points";
+            return $"{Measure.Dark_Reverse} {Q2.Duration}ms,{Q2.DataPoints}points";
         }
 
         public string Q3HToString()
         {
-            RecipeCtfItem Q3H = this.Q3H;
-
             // Q3H is index 3 while Q3L is index 2, even though their methods appear in the
             // opposite order.
-            return $"{Measure.Dark_Forward_H.ToString()} {Q3H.Duration.ToString()}ms,{Q3H.DataPoints.ToString()}points";
+            return $"{Measure.Dark_Forward_H} {Q3H.Duration}ms,{Q3H.DataPoints}points";
         }
 
         public string Q3LToString()
         {
-            RecipeCtfItem Q3L = this.Q3L;
-
-            return $"{Measure.Dark_Forward_L.ToString()} {Q3L.Duration.ToString()}ms,{Q3L.DataPoints.ToString()}points";
+            return $"{Measure.Dark_Forward_L} {Q3L.Duration}ms,{Q3L.DataPoints}points";
         }
 
         public string ResGFrontToString()
         {
-            GRRecipeCtfItem ResGFront = this.ResGFront;
-
             // Reads Duration and DataPoints from a GRRecipeCtfItem. The label is a fixed Measure
             // value, as in the other ToString methods.
-            return $"{Measure.ResGridFront.ToString()} {ResGFront.Duration.ToString()}ms,{ResGFront.DataPoints.ToString()}points";
+            return $"{Measure.ResGridFront} {ResGFront.Duration}ms,{ResGFront.DataPoints}points";
         }
 
         public string ResGRearToString()
         {
-            GRRecipeCtfItem ResGRear = this.ResGRear;
-
-            return $"{Measure.ResGridRear.ToString()} {ResGRear.Duration.ToString()}ms,{ResGRear.DataPoints.ToString()}points";
+            return $"{Measure.ResGridRear} {ResGRear.Duration}ms,{ResGRear.DataPoints}points";
         }
 
         public string ResCFrontToString()
         {
-            GRRecipeCtfItem ResCFront = this.ResCFront;
-
-            return $"{Measure.ResContactFront.ToString()} {ResCFront.Duration.ToString()}ms,{ResCFront.DataPoints.ToString()}points";
+            return $"{Measure.ResContactFront} {ResCFront.Duration}ms,{ResCFront.DataPoints}points";
         }
 
         public string ResCRearToString()
         {
-            GRRecipeCtfItem ResCRear = this.ResCRear;
-
-            return $"{Measure.ResContactRear.ToString()} {ResCRear.Duration.ToString()}ms,{ResCRear.DataPoints.ToString()}points";
+            return $"{Measure.ResContactRear} {ResCRear.Duration}ms,{ResCRear.DataPoints}points";
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Brinofen.Pvc.Parameter.Core;
 
 namespace Brinofen.Pvc.Parameter.Recipe
@@ -10,7 +9,7 @@ namespace Brinofen.Pvc.Parameter.Recipe
         /// Hides the base indexer so it returns typed items. An entry of another type comes back as
         /// null.
         /// </summary>
-        public RecipeKaf2ParameterItem this[int index] => ((List<IParameterItem>)this)[index] as RecipeKaf2ParameterItem;
+        public RecipeKaf2ParameterItem this[int index] => base[index] as RecipeKaf2ParameterItem;
         /// <summary>
         /// Create adds no items, so this throws until at least one item has been added.
         /// </summary>

@@ -215,17 +215,16 @@ namespace Brinofen.Pvc.Parameter.Recipe
                 // restart.
                 if(!File.Exists(file_path))
                 {
-                    // The IRecipe type must also be an IMemoryParameter with a parameterless
-                    // constructor, or the cast or the creation throws.
+                    // The IRecipe type needs a parameterless constructor, or the creation throws.
                     IRecipe instance = Activator.CreateInstance(item) as IRecipe;
-                    ((IMemoryParameter)instance).Create();
+                    instance.Create();
                     instance.Write(file_path);
                 }
                 file_path = "recipes/B/" + extUp + "Default." + ext;
                 if (!File.Exists(file_path))
                 {
                     IRecipe instance = Activator.CreateInstance(item) as IRecipe;
-                    ((IMemoryParameter)instance).Create();
+                    instance.Create();
                     instance.Write(file_path);
                 }
             }

@@ -20,8 +20,7 @@ namespace Brinofen.Pvc.Parameter.Result
         {
             get
             {
-                var p = this[0] as GRResultParameterItem;
-                return p;
+                return this[0] as GRResultParameterItem;
             }
         }
         #endregion

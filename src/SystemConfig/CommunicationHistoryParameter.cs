@@ -41,9 +41,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public void Copy(IParameterItem other)
         {
-            // The cast result is unused, so Copy changes nothing; the copy constructor therefore
-            // yields empty fields.
-            var item = other as CommunicationHistoryItem;
+            // Copy changes nothing, so the copy constructor yields empty fields.
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

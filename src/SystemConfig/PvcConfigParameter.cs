@@ -120,13 +120,11 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             {
                 if (!string.IsNullOrEmpty(CellClasses.File[0]))
                 {
-                    var recipe = _recipe[0];
-                    recipe.Read(CellClasses.Path[0], CellClasses.File[0]);
+                    _recipe[0].Read(CellClasses.Path[0], CellClasses.File[0]);
                 }
                 else
                 {
-                    var recipe = _recipe[0];
-                    recipe.Create();
+                    _recipe[0].Create();
                 }
             }
             else
@@ -135,8 +133,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 {
                     for (int i = 0; i < totalNumber; i++)
                     {
-                        var recipe = _recipe[i];
-                        recipe.Read(CellClasses.Path[i], CellClasses.File[i]);
+                        _recipe[i].Read(CellClasses.Path[i], CellClasses.File[i]);
                     }
 
 
@@ -145,8 +142,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 {
                     for (int i = 0; i < totalNumber; i++)
                     {
-                        var recipe = _recipe[i];
-                        recipe.Create();
+                        _recipe[i].Create();
                     }
                 }
             }

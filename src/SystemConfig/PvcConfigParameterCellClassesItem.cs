@@ -113,8 +113,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public IParameterItem Clone()
         {
-            var item = new PvcConfigParameterCellClassesItem(this);
-            return item;
+            return new PvcConfigParameterCellClassesItem(this);
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

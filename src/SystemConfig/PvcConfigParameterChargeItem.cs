@@ -84,9 +84,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public void Copy(IParameterItem other)
         {
-            // Casts to the language item type, not this type, and uses no result; nothing is
-            // copied.
-            var item = other as PvcConfigParameterLanguageItem;
+            // Nothing is copied.
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

@@ -28,7 +28,6 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public void Copy(IParameterItem other)
         {
-            var item = other as PvcConfigParameterLanguageItem;
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

@@ -28,8 +28,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public void Copy(IParameterItem other)
         {
-            // The cast result is unused, so Copy leaves this item unchanged.
-            var item = other as PvcConfigParameterLanguageItem;
+            // Copy leaves this item unchanged.
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

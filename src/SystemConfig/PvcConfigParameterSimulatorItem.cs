@@ -44,7 +44,6 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public void Copy(IParameterItem other)
         {
-            var item = other as PvcConfigParameterSimulatorItem;
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

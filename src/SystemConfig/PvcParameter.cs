@@ -263,7 +263,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             }
             set
             {
-                SetField(ref _fractionPositionOfDataDisplay, value); ;
+                SetField(ref _fractionPositionOfDataDisplay, value);
             }
         }
         /// <summary>
@@ -657,7 +657,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             var mods = lines[0].Split(',');
             for (var i = 1; i < lines.Count; i++)
             {
-                DecimalLimitParameterItem limit = (DecimalLimitParameterItem)Activator.CreateInstance(typeof(DecimalLimitParameterItem));
+                DecimalLimitParameterItem limit = new DecimalLimitParameterItem();
 
                 // Each data row must have at least as many fields as the header, or indexing dats
                 // throws. Extra fields are ignored. Values are split on commas with no quoting, so

@@ -78,7 +78,6 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
         public void Copy(IParameterItem other)
         {
-            var item = other as SystemInfoParameterItem;
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

@@ -16,9 +16,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
     {
         public static List<SystemSettingParameterItem> Read(string path)
         {
-            var lines = File.ReadAllLines(path);
-
-            return Parse(lines);
+            return Parse(File.ReadAllLines(path));
         }
 
         /// <summary>
@@ -123,7 +121,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 else
                 {
                     type = null;
-                    value = str.ToString();
+                    value = str;
                 }
 
 
