@@ -245,23 +245,23 @@ namespace Brinofen.Pvc.Parameter.Classifcation
                 {
                     return -1;
                 }
-                var judgies = Items[n].Judge;
+                var judges = Items[n].Judge;
                 bool isIn = false;
                 // All used slots must contain the value. A rule whose slots are all "-" never
                 // matches, and a slot named "Other" matches whatever is measured, provided the
                 // used slots before it matched.
-                foreach(var judgy in judgies)
+                foreach(var judge in judges)
                 {
-                    if(judgy.Variable=="-")
+                    if(judge.Variable=="-")
                     {
                         continue;
                     }
-                    if(judgy.Variable=="Other")
+                    if(judge.Variable=="Other")
                     {
                         return bin;
                     }
-                    var value = GetValue(item, judgy.Variable);
-                    if(judgy.IsInRange(value))
+                    var value = GetValue(item, judge.Variable);
+                    if(judge.IsInRange(value))
                     {
                         isIn = true;
                     }
@@ -293,17 +293,17 @@ namespace Brinofen.Pvc.Parameter.Classifcation
                 {
                     continue;
                 }
-                var judgies = Items[n].Judge;
+                var judges = Items[n].Judge;
                 bool isIn = false;
-                foreach (var judgy in judgies)
+                foreach (var judge in judges)
                 {
-                    if (judgy.Variable == "-")
+                    if (judge.Variable == "-")
                     {
                         continue;
                     }
                     
-                    var value = GetValue(item, judgy.Variable);
-                    if (judgy.IsInRange(value))
+                    var value = GetValue(item, judge.Variable);
+                    if (judge.IsInRange(value))
                     {
                         isIn = true;
                     }

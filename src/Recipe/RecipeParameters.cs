@@ -195,11 +195,11 @@ namespace Brinofen.Pvc.Parameter.Recipe
             IEnumerable<Type> all_types = assembly.GetTypesInNamespace("Brinofen.Pvc.Parameter.Recipe");
 
             // Only types in this namespace that implement IRecipe get a default file.
-            IEnumerable<Type> priority_base_types = all_types.GetInterfaces<IRecipe>();
+            IEnumerable<Type> recipe_types = all_types.GetInterfaces<IRecipe>();
 
-            foreach (var item in priority_base_types)
+            foreach (var type in recipe_types)
             {
-                string ext = GetDefaultExtesion(item);
+                string ext = GetDefaultExtesion(type);
                 // Every IRecipe type must carry DefaultExtesionAttribute, or startup stops here.
                 if (ext == null)
                 {
@@ -216,14 +216,14 @@ namespace Brinofen.Pvc.Parameter.Recipe
                 if(!File.Exists(file_path))
                 {
                     // The IRecipe type needs a parameterless constructor, or the creation throws.
-                    IRecipe instance = Activator.CreateInstance(item) as IRecipe;
+                    IRecipe instance = Activator.CreateInstance(type) as IRecipe;
                     instance.Create();
                     instance.Write(file_path);
                 }
                 file_path = "recipes/B/" + extUp + "Default." + ext;
                 if (!File.Exists(file_path))
                 {
-                    IRecipe instance = Activator.CreateInstance(item) as IRecipe;
+                    IRecipe instance = Activator.CreateInstance(type) as IRecipe;
                     instance.Create();
                     instance.Write(file_path);
                 }

@@ -92,7 +92,7 @@ namespace Brinofen.Pvc.Parameter.Result
         /// </summary>
         public double[] CalCurrent { get => _calCurrent; set => _calCurrent = value; }
         #endregion
-        #region public1
+        #region Constructors
         /// <summary>
         /// 构造
         /// </summary>

@@ -1941,20 +1941,18 @@ namespace Brinofen.Pvc.Parameter.Result
         /// </summary>
         public ResultParameterItem(double[] iCors, double[] uCors, string qName)
         {
-            // These locals hide the fields of the same name, which is why the assignments below go
-            // through this.
-            List<double> _icors = new List<double>();
-            List<double> _ucors = new List<double>();
+            List<double> keptIcors = new List<double>();
+            List<double> keptUcors = new List<double>();
             for (int i = 0; i < iCors.Length; i++)
             {
                 if (iCors[i] != 0 && uCors[i] != 0)
                 {
-                    _icors.Add(iCors[i]);
-                    _ucors.Add(uCors[i]);
+                    keptIcors.Add(iCors[i]);
+                    keptUcors.Add(uCors[i]);
                 }
             }
-            this._icors = _icors.ToArray();
-            this._ucors = _ucors.ToArray();
+            this._icors = keptIcors.ToArray();
+            this._ucors = keptUcors.ToArray();
             // Sets only _qName, so Order keeps its default. _items is null for instances built
             // this way.
             this._qName = qName;

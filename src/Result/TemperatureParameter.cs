@@ -66,14 +66,14 @@ namespace Brinofen.Pvc.Parameter.Result
         /// </summary>
         public void Copy(IParameterItem other)
         {
-            TemperatureParameterItem step = other as TemperatureParameterItem;
+            TemperatureParameterItem item = other as TemperatureParameterItem;
 
-            Temperature1 = step.Temperature1;
-            Temperature2 = step.Temperature2;
-            Temperature3 = step.Temperature3;
-            Temperature4 = step.Temperature4;
-            Temperature5 = step.Temperature5;
-            Temperature6 = step.Temperature6;
+            Temperature1 = item.Temperature1;
+            Temperature2 = item.Temperature2;
+            Temperature3 = item.Temperature3;
+            Temperature4 = item.Temperature4;
+            Temperature5 = item.Temperature5;
+            Temperature6 = item.Temperature6;
         }
 
         public bool Compare(IParameterItem other, out ComparisonResult[] results)

@@ -78,7 +78,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             // parameters each step adds 0.25, so the last event reports 1.0, give or take
             // floating-point rounding.
             var progress = 0.0;
-            var pro = 1.0 / _parameters.Count;
+            var step = 1.0 / _parameters.Count;
             for (var i = 0; i < _parameters.Count; i++)
             {
                 // A file-backed parameter loads itself from its file. Every other parameter is
@@ -94,7 +94,7 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 }
                 // Progress advances after every parameter, whether it was read from a file or
                 // created.
-                progress += pro;
+                progress += step;
                 //触发事件
                 this.ProgressChanged?.Invoke(this, new ProgressChangedEventArgs<double>(progress));
             }
@@ -610,15 +610,15 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 {
                     continue;
                 }
-                DecimalLimitParameterItem temp = new DecimalLimitParameterItem();
-                temp.Name = property.Name;
-                temp.Unit = property.GetUnit();
-                temp.Description = property.GetGescription();
+                DecimalLimitParameterItem limit = new DecimalLimitParameterItem();
+                limit.Name = property.Name;
+                limit.Unit = property.GetUnit();
+                limit.Description = property.GetGescription();
                 // New limits start active and selected. ErrorLimit stays false, so InLimit does
                 // not check them until it is set.
-                temp.IsActive = true;
-                temp.IsSelected = true;
-                Add(temp);
+                limit.IsActive = true;
+                limit.IsSelected = true;
+                Add(limit);
             }
         }
 
@@ -632,13 +632,13 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             List<string> lines = new List<string>();
 
             // Byte-order-mark detection is off, so the file is always decoded as UTF-8.
-            using (var sw = new StreamReader(file, Encoding.UTF8, false))
+            using (var reader = new StreamReader(file, Encoding.UTF8, false))
             {
                 // Peek returns -1 at the end of the stream, which ends the loop. Blank lines are
                 // dropped.
-                while (sw.Peek() > 0)
+                while (reader.Peek() > 0)
                 {
-                    string line = sw.ReadLine();
+                    string line = reader.ReadLine();
                     if (!string.IsNullOrEmpty(line))
                     {
                         lines.Add(line);
@@ -646,29 +646,29 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 }
             }
             lines = lines.Where(s => !string.IsNullOrEmpty(s)).ToList();
-            return DisposeOriginalFun(lines);
+            return Parse(lines);
         }
 
-        private static List<DecimalLimitParameterItem> DisposeOriginalFun(List<string> lines)
+        private static List<DecimalLimitParameterItem> Parse(List<string> lines)
         {
             List<DecimalLimitParameterItem> list = new List<DecimalLimitParameterItem>();
             // The first line is a header, and its comma-separated names are matched to property
             // names. An empty file leaves no lines, so indexing the first one throws.
-            var mods = lines[0].Split(',');
+            var header = lines[0].Split(',');
             for (var i = 1; i < lines.Count; i++)
             {
                 DecimalLimitParameterItem limit = new DecimalLimitParameterItem();
 
-                // Each data row must have at least as many fields as the header, or indexing dats
+                // Each data row must have at least as many fields as the header, or indexing values
                 // throws. Extra fields are ignored. Values are split on commas with no quoting, so
                 // a field cannot itself contain a comma.
-                var dats = lines[i].Split(',');
-                for (var j = 0; j < mods.Length; j++)
+                var values = lines[i].Split(',');
+                for (var j = 0; j < header.Length; j++)
                 {
-                    var value = dats[j];
+                    var value = values[j];
                     // For example, the header "Name,LowerLimit,UpperLimit" with the row
                     // "Isc,8.5,9.2" gives Name "Isc", LowerLimit 8.5 and UpperLimit 9.2.
-                    Generate(limit, mods[j], value);
+                    Generate(limit, header[j], value);
                 }
                 list.Add(limit);
             }

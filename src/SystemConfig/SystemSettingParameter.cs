@@ -41,36 +41,36 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
 
                     case 2:
                         {
-                            var lastcol = list.Last();
-                            lastcol.Items.Add(item);
+                            var level1 = list.Last();
+                            level1.Items.Add(item);
                         }
                         break;
 
                     case 3:
                         {
 
-                            var lastcol = list.Last();
-                            var prevcol = lastcol.Items.Last();
-                            prevcol.Items.Add(item);
+                            var level1 = list.Last();
+                            var level2 = level1.Items.Last();
+                            level2.Items.Add(item);
                         }
                         break;
 
                     case 4:
                         {
-                            var lastcol = list.Last();
-                            var prevcol = lastcol.Items.Last();
-                            var prevcolcol = prevcol.Items.Last();
-                            prevcolcol.Items.Add(item);
+                            var level1 = list.Last();
+                            var level2 = level1.Items.Last();
+                            var level3 = level2.Items.Last();
+                            level3.Items.Add(item);
                         }
                         break;
 
                     case 5:
                         {
-                            var lastcol = list.Last();
-                            var prevcol = lastcol.Items.Last();
-                            var prevcolcol = prevcol.Items.Last();
-                            var prevcolcolcol = prevcolcol.Items.Last();
-                            prevcolcolcol.Items.Add(item);
+                            var level1 = list.Last();
+                            var level2 = level1.Items.Last();
+                            var level3 = level2.Items.Last();
+                            var level4 = level3.Items.Last();
+                            level4.Items.Add(item);
                         }
                         break;
 
@@ -156,8 +156,8 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
                 sw.WriteLine("Level,Name,Value,Type,Description");
                 for (int i = 0; i < list.Count; i++)
                 {
-                    var tt = list[i];
-                    line = $"{tt.Level},{tt.Name},{Convert.ToString(tt.Value, CultureInfo.InvariantCulture)},{tt.Type},{tt.Description}";
+                    var item = list[i];
+                    line = $"{item.Level},{item.Name},{Convert.ToString(item.Value, CultureInfo.InvariantCulture)},{item.Type},{item.Description}";
 
                     sw.WriteLine(line);
 
@@ -313,16 +313,16 @@ namespace Brinofen.Pvc.Parameter.SystemConfig
             _second.Clear();
             _third.Clear();
             _flat = SystemSettingCsv.Read("Parameters/SystemSetting.csv");
-            var lets = SystemSettingCsv.ToHierarchy(_flat);
+            var roots = SystemSettingCsv.ToHierarchy(_flat);
 
-            for (int i = 0; i < lets.Count; i++)
+            for (int i = 0; i < roots.Count; i++)
             {
-                Add(lets[i]);
+                Add(roots[i]);
             }
 
             // Only the first top-level row is used; it needs at least five children for _second[3]
             // and _second[4].
-            _first = lets[0].Items;
+            _first = roots[0].Items;
             for (int i = 0; i < _first.Count; i++)
             {
                 _second.Add(_first[i]);
