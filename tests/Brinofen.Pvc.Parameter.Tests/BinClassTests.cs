@@ -8,7 +8,7 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J9: bin rules read from a csv file and applied to results.
+    /// Bin rules read from a csv file and applied to results.
     /// </summary>
     public class BinClassTests
     {

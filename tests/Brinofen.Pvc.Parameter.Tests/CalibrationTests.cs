@@ -6,7 +6,7 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J11 and J12: channel calibration factors and the choice of the active calibration data.
+    /// Channel calibration factors and the choice of the active calibration data.
     /// </summary>
     public class CalibrationTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J7: result limits built from the result's properties, read from a csv file and checked.
+    /// Result limits built from the result's properties, read from a csv file and checked.
     /// </summary>
     public class DecimalLimitTests
     {

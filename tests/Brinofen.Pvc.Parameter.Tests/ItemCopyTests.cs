@@ -10,7 +10,7 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// Copies and clones of the items that the loaded parameters (J1, J6) hold: each takes all of
+    /// Copies and clones of the items that the loaded parameters hold: each takes all of
     /// the source's values and keeps its own lists and arrays.
     /// </summary>
     public class ItemCopyTests

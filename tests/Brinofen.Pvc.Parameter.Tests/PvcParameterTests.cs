@@ -11,7 +11,7 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J1 to J3: the host loads, reaches and saves every parameter through PvcParameter.Instance.
+    /// The host loads, reaches and saves every parameter through PvcParameter.Instance.
     /// </summary>
     public class PvcParameterTests
     {

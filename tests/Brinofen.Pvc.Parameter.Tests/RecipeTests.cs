@@ -8,8 +8,8 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J4, J5, J10, J13 and J17: default recipe files, recipe groups loaded by the names that they
-    /// hold, the measurement order, the recipe summaries and the recipe file information.
+    /// Default recipe files, recipe groups loaded by the names that they hold, the measurement
+    /// order, the recipe summaries and the recipe file information.
     /// </summary>
     public class RecipeTests
     {

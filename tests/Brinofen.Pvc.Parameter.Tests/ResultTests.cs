@@ -8,7 +8,7 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J14 and J16: result records and the demo bin statistics.
+    /// Result records and the demo bin statistics.
     /// </summary>
     public class ResultTests
     {

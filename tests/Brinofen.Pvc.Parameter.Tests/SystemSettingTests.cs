@@ -8,8 +8,8 @@ using Xunit;
 namespace Brinofen.Pvc.Parameter.Tests
 {
     /// <summary>
-    /// J8 and J15: the system settings csv, its tree and the four flags read from it, and the
-    /// named switches.
+    /// The system settings csv, its tree and the four flags read from it, and the named
+    /// switches.
     /// </summary>
     public class SystemSettingTests
     {
